@@ -186,6 +186,7 @@ namespace Saas.ESign.Services
 
             
              request.RequestData.signers = StepSigners(input.Signers, "");
+             request.RequestData.signers.ForEach(s => s.noticeConfig = new NoticeConfig { noticeTypes = input.NoticeTypes });
 
              _ = _esignRequestSingleService.HttpRequestAsync<UpdateFlowSignedArea, UpdateFlowSignedAreaRespones>(request).GetAwaiter().GetResult();
         }
@@ -204,7 +205,9 @@ namespace Saas.ESign.Services
 
                             fileId=fileId,
                             actorIndentityType=item.actorIndentityType,
-                            posBean=item.posBean
+                            posBean=item.posBean,
+                            signType=item.signType,
+                            width=item.width
                         }
                     },
                     psnSignerInfo = new PsnSignerInfo()

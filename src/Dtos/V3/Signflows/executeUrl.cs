@@ -1,4 +1,5 @@
 using Newtonsoft.Json;
+using System.Collections.Generic;
 using System.ComponentModel;
 
 namespace Saas.ESign.Dtos.V3.Signflows
@@ -20,10 +21,16 @@ namespace Saas.ESign.Dtos.V3.Signflows
     /// <summary>
     /// clientType starts as "PC", which differs from its DefaultValue(""), so "PC" is written even
     /// when defaults are ignored. urlType starts at 2, which equals its DefaultValue(2), so under
-    /// DefaultValueHandling.Ignore it would be left out of the output.
+    /// DefaultValueHandling.Ignore it would be left out of the body; the query always carries it.
     /// </summary>
     public class executeUrlData : ESignRequestData
     {
+        public override IReadOnlyDictionary<string, string> ConvertQuery()
+        {
+            var query = new Dictionary<string, string>(base.ConvertQuery());
+            query.Add(nameof(urlType), urlType.ToString());
+            return query;
+        }
 
         /// <summary>
         /// 客户端类型
