@@ -26,15 +26,20 @@ namespace Saas.ESign.Signature
         }
 
         /// <summary>
-        /// 鉴权，eSign接口通知验签
+        /// 鉴权，eSign接口通知验签: the app id, and X-Tsign-Open-SIGNATURE, the hex HMAC-SHA256 of
+        /// X-Tsign-Open-TIMESTAMP followed by data, keyed with the app key
         /// </summary>
         /// <param name="headers"></param>
+        /// <param name="data">the notification's query values, sorted by name, then its body</param>
         /// <returns></returns>
         public virtual bool EsignAuthenticate(IDictionary<string, StringValues> headers, string data)
         {
-            if (headers.TryGetValue("X-Tsign-Open-App-Id", out StringValues appid))
+            if (headers.TryGetValue("X-Tsign-Open-App-Id", out StringValues appid)
+                && headers.TryGetValue("X-Tsign-Open-SIGNATURE", out StringValues signature)
+                && headers.TryGetValue("X-Tsign-Open-TIMESTAMP", out StringValues timestamp))
             {
-                return AppId.Equals(appid.FirstOrDefault());
+                return AppId.Equals(appid.FirstOrDefault())
+                    && SignatureUtils.GetSignature(timestamp.FirstOrDefault() + data, AppKey).Equals(signature.FirstOrDefault(), StringComparison.OrdinalIgnoreCase);
             }
             else
             {

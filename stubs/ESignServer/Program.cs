@@ -280,6 +280,8 @@ app.MapPost("/v3/sign-flow/{flowId}/sign-url", (HttpContext c, string flowId) =>
 {
     var body = Body(c);
     var urlType = body["urlType"] == null ? 1 : Int(body["urlType"]);
+    if (urlType is not (1 or 2))
+        return Refuse(400, "urlType must be 1 or 2");
     if (urlType == 2 && string.IsNullOrEmpty(Str(body["appScheme"])))
         return Refuse(400, "urlType 2 needs appScheme");
     return SignLink(c, flow, Str(body["operator"]?["psnAccount"]), Str(body["operator"]?["psnId"]));

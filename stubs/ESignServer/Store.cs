@@ -118,7 +118,7 @@ public class Store
                 // A letter may hold more than one character; find the letter where the hit starts.
                 int index = 0, length = 0;
                 while (length + letters[index].Value.Length <= at) length += letters[index++].Value.Length;
-                hits.Add(new { stposx = (float)letters[index].StartBaseLine.X, posy = (float)letters[index].StartBaseLine.Y });
+                hits.Add(new { posx = (float)letters[index].StartBaseLine.X, posy = (float)letters[index].StartBaseLine.Y });
             }
             if (hits.Count > 0)
                 pages.Add(new { pageIndex = page.Number, coordinateList = hits });

@@ -1,7 +1,10 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net.Http;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading.Tasks;
 using Microsoft.Extensions.Primitives;
 using Saas.ESign.Auth;
@@ -75,14 +78,21 @@ namespace Saas.ESign.Tests
         }
 
         [Fact]
-        public void J3_a_notification_is_checked_by_its_app_id()
+        public void J3_a_notification_is_checked_by_its_app_id_and_its_signature()
         {
             var signature = _fixture.Resolve<ISignatureEncSingleService>();
             var appId = _fixture.Configuration["ESign:Auth:AppId"];
+            const string body = "{\"action\":\"SIGN_FLOW_COMPLETE\"}", timestamp = "1765666800000";
+            using var hmac = new HMACSHA256(Encoding.UTF8.GetBytes(_fixture.Configuration["ESign:Auth:AppKey"]));
+            var signed = Convert.ToHexString(hmac.ComputeHash(Encoding.UTF8.GetBytes(timestamp + body))).ToLowerInvariant();
+            Dictionary<string, StringValues> Headers(string id) =>
+                new() { ["X-Tsign-Open-App-Id"] = id, ["X-Tsign-Open-TIMESTAMP"] = timestamp, ["X-Tsign-Open-SIGNATURE"] = signed };
 
-            Assert.True(signature.EsignAuthenticate(new Dictionary<string, StringValues> { ["X-Tsign-Open-App-Id"] = appId }, "{}"));
-            Assert.False(signature.EsignAuthenticate(new Dictionary<string, StringValues> { ["X-Tsign-Open-App-Id"] = "other" }, "{}"));
-            Assert.False(signature.EsignAuthenticate(new Dictionary<string, StringValues>(), "{}"));
+            Assert.True(signature.EsignAuthenticate(Headers(appId), body));
+            Assert.False(signature.EsignAuthenticate(new Dictionary<string, StringValues> { ["X-Tsign-Open-App-Id"] = appId }, body));
+            Assert.False(signature.EsignAuthenticate(Headers(appId), body.Replace("COMPLETE", "REVOKE")));
+            Assert.False(signature.EsignAuthenticate(Headers("other"), body));
+            Assert.False(signature.EsignAuthenticate(new Dictionary<string, StringValues>(), body));
         }
 
         [Fact]

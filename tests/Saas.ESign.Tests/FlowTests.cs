@@ -57,6 +57,8 @@ namespace Saas.ESign.Tests
             var created = await CreateAsync(await _fixture.UploadAsync(ESignFixture.Pdf("J7")), true, true, "13800000701", "j7@mail.test");
             Assert.Equal(0, created.code);
             Assert.Equal(1, (await StatusAsync(created.data.flowId)).signFlowStatus);
+            var signers = await _requests.HttpRequestAsync<SignFlowSigners, ESignRespones<JObject>>(new SignFlowSigners { SignFlowId = created.data.flowId });
+            Assert.All(signers.data["signers"], s => Assert.Equal(1, (int)s["signFields"].Single()["signType"]));
 
             var address = await _simple.GetUpLoadUrlAsync(new GetUploadUrlDto { contentMd5 = "bm90IHVwbG9hZGVk", fileName = "never.pdf", fileSize = 10 });
             var refused = await CreateAsync(address.data.fileId, true, true, "13800000701");
@@ -126,7 +128,7 @@ namespace Saas.ESign.Tests
 
             var signers = (await _requests.HttpRequestAsync<SignFlowSigners, SignFlowSignersRespones>(new SignFlowSigners { SignFlowId = flowId })).data.signers;
             Assert.Equal("等待签署", signers.Single(s => s.signerAccount.mobile == "13800001001").SignStatusMessage());
-            Assert.Equal(" 已签署", signers.Single(s => s.signerAccount.email == "j10@mail.test").SignStatusMessage());
+            Assert.Equal("已签署", signers.Single(s => s.signerAccount.email == "j10@mail.test").SignStatusMessage());
 
             await SignAsync(flowId, "13800001001");
             Assert.Equal("完成", (await StatusAsync(flowId)).GetFlowStatusMessage());
@@ -157,6 +159,10 @@ namespace Saas.ESign.Tests
             var link = await SignUrlAsync(flowId, "13800001201");
             Assert.Equal(0, link.code);
             Assert.Contains(flowId, link.data.url);
+            Assert.Equal(link.data.url, (await _requests.HttpRequestAsync<SignFlowUrl, SignFlowUrlRespones>(new SignFlowUrl
+            {
+                SignFlowId = flowId, RequestData = new SignFlowUrlData { operators = new Operator { psnAccount = "13800001201" } }
+            })).data?.url);
             Assert.NotEqual(0, (await SignUrlAsync(flowId, "13800001201", 2)).code);
             Assert.Equal(0, (await SignUrlAsync(flowId, "13800001201", 2, "app://sign")).code);
             Assert.NotEqual(0, (await SignUrlAsync(flowId, "13800009999")).code);

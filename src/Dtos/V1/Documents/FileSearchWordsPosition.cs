@@ -1,3 +1,4 @@
+using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -108,6 +109,7 @@ namespace Saas.ESign.Dtos.V1.Documents
         /// <summary>
         /// 横坐标
         /// </summary>
+        [JsonProperty(PropertyName = "posx")]
         public virtual float stposx { get; set; }
         /// <summary>
         /// 纵坐标

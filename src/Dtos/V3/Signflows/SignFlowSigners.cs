@@ -59,9 +59,9 @@ namespace Saas.ESign.Dtos.V3.Signflows
                 case 1:
                     return "签署中";
                 case 2:
-                    return " 已签署";
+                    return "已签署";
                 case 3:
-                    return " 等待审批";
+                    return "等待审批";
                 case 4:
                     return "拒绝签署";
             }

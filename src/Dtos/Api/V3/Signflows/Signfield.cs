@@ -52,7 +52,7 @@ namespace Saas.ESign.Dtos.Api.V3.Signflows
         /// 签署类型(1-手动签署,2-自动签署,3-静默签署)
         /// </summary>
         [DefaultValue(1)]
-        public virtual int signType { get; set; }
+        public virtual int signType { get; set; } = 1;
 
         /// <summary>
         /// Position of the seal. Null means no explicit position is given.

@@ -93,7 +93,7 @@ namespace Mirero.Saas.ESign.Dtos.V3.Signflows
         /// urlType（int，非必选）：URL类型（1：H5签署链接，2：小程序签署链接）
         /// </urlType>
         [DefaultValue(1)]
-        public virtual int urlType { get; set; }
+        public virtual int urlType { get; set; } = 1;
 
         /// <clientType>
         /// 可选, 客户端标识
